@@ -69,6 +69,20 @@ namespace SatTools.Tests
             return Encoding.UTF8.GetString(Convert.FromBase64String(resposta.Split('|').Last()));
         }
 
+        /// <summary>The sale saved in the file, which must be the one the answer carries in Base64.</summary>
+        static XmlDocument VendaEnviada(string arquivo, string resposta)
+        {
+            XmlDocument venda = new XmlDocument();
+            venda.Load(arquivo);
+            Assert.Equal(venda.OuterXml, Base64Final(resposta));
+            return venda;
+        }
+
+        static string No(XmlDocument venda, string caminho)
+        {
+            return venda.SelectSingleNode("CFe/infCFe/" + caminho).InnerText;
+        }
+
         [Fact]
         public void Inicio_fica_pronto_e_ConsultarSAT_usa_a_sessao_0()
         {
@@ -98,25 +112,22 @@ namespace SatTools.Tests
             Controle<ComboBox>("ratissqn_box").SelectedItem = "N";
 
             string resposta = Clicar("testefimafim_cmd");
-            XmlDocument venda = new XmlDocument();
-            venda.Load("fimfim_nao_vinculado.xml");
             Assert.StartsWith("1|09000|Emitido com sucesso + conteúdo notas.|||", resposta);
-            Assert.Equal(venda.OuterXml, Base64Final(resposta));
-            Assert.Equal("12345678000190", venda.SelectSingleNode("CFe/infCFe/emit/CNPJ").InnerText);
-            Assert.Equal("111222333444", venda.SelectSingleNode("CFe/infCFe/emit/IE").InnerText);
-            Assert.Equal("N", venda.SelectSingleNode("CFe/infCFe/emit/indRatISSQN").InnerText);
-            Assert.Equal("16716114000172", venda.SelectSingleNode("CFe/infCFe/ide/CNPJ").InnerText);
+            XmlDocument venda = VendaEnviada("fimfim_nao_vinculado.xml", resposta);
+            Assert.Equal("12345678000190", No(venda, "emit/CNPJ"));
+            Assert.Equal("111222333444", No(venda, "emit/IE"));
+            Assert.Equal("N", No(venda, "emit/indRatISSQN"));
+            Assert.Equal("16716114000172", No(venda, "ide/CNPJ"));
 
             Controle<CheckBox>("vinculado_check").Checked = true;
             Digitar("cnpj_dev_box", "98765432000111");
             Digitar("signac_box", "assinatura do AC");
             resposta = Clicar("testefimafim_cmd");
-            venda.Load("fimfim_vinculado.xml");
             Assert.StartsWith("2|09000|", resposta);
-            Assert.Equal(venda.OuterXml, Base64Final(resposta));
-            Assert.Equal("12345678000190", venda.SelectSingleNode("CFe/infCFe/emit/CNPJ").InnerText);
-            Assert.Equal("98765432000111", venda.SelectSingleNode("CFe/infCFe/ide/CNPJ").InnerText);
-            Assert.Equal("assinatura do AC", venda.SelectSingleNode("CFe/infCFe/ide/signAC").InnerText);
+            venda = VendaEnviada("fimfim_vinculado.xml", resposta);
+            Assert.Equal("12345678000190", No(venda, "emit/CNPJ"));
+            Assert.Equal("98765432000111", No(venda, "ide/CNPJ"));
+            Assert.Equal("assinatura do AC", No(venda, "ide/signAC"));
         }
 
         [Fact]
