@@ -14,28 +14,29 @@ namespace WindowsFormsApplication1
         /// <summary>
         /// The library path is relative, so it resolves against the process's working directory. If
         /// the library cannot be loaded, the exception surfaces inside the worker's try block and
-        /// is shown as the generic USB/DLL message.
+        /// is shown as the generic USB/DLL message. Each command returns a pointer to the library's
+        /// own answer buffer, which the worker copies with Marshal.PtrToStringAnsi and never frees.
         /// </summary>
         [DllImportAttribute(".//SAT.dll", EntryPoint = "ConsultarSAT", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string ConsultarSAT(uint numeroSessao);
+        public static extern IntPtr ConsultarSAT(uint numeroSessao);
         [DllImportAttribute(".//SAT.dll", EntryPoint = "ConsultarStatusOperacional", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string ConsultarStatusOperacional(uint numeroSessao, string codigoDeAtivacao);
+        public static extern IntPtr ConsultarStatusOperacional(uint numeroSessao, string codigoDeAtivacao);
         [DllImportAttribute(".//SAT.dll", EntryPoint = "BloquearSAT", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string BloquearSAT(uint numeroSessao, string codigoDeAtivacao);
+        public static extern IntPtr BloquearSAT(uint numeroSessao, string codigoDeAtivacao);
         [DllImportAttribute(".//SAT.dll", EntryPoint = "DesbloquearSAT", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string DesbloquearSAT(uint numeroSessao, string codigoDeAtivacao);
+        public static extern IntPtr DesbloquearSAT(uint numeroSessao, string codigoDeAtivacao);
         [DllImportAttribute(".//SAT.dll", EntryPoint = "ConfigurarInterfaceDeRede", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string ConfigurarInterfaceDeRede(uint numeroSessao, string codigoDeAtivacao, string dadosConfiguracao);
+        public static extern IntPtr ConfigurarInterfaceDeRede(uint numeroSessao, string codigoDeAtivacao, string dadosConfiguracao);
         [DllImportAttribute(".//SAT.dll", EntryPoint = "AtivarSAT", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string AtivarSAT(uint numeroSessao, uint subComando, string codigoDeAtivacao, string CNPJ, uint cUF);
+        public static extern IntPtr AtivarSAT(uint numeroSessao, uint subComando, string codigoDeAtivacao, string CNPJ, uint cUF);
         [DllImportAttribute(".//SAT.dll", EntryPoint = "TesteFimAFim", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string TesteFimAFim(uint numeroSessao, string codigoDeAtivacao, string dadosVenda);
+        public static extern IntPtr TesteFimAFim(uint numeroSessao, string codigoDeAtivacao, string dadosVenda);
         [DllImportAttribute(".//SAT.dll", EntryPoint = "AssociarAssinatura", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string AssociarAssinatura(uint numeroSessao, string codigoDeAtivacao, string CNPJvalue, string assinaturaCNPJs);        
+        public static extern IntPtr AssociarAssinatura(uint numeroSessao, string codigoDeAtivacao, string CNPJvalue, string assinaturaCNPJs);        
         [DllImportAttribute(".//SAT.dll", EntryPoint = "ExtrairLogs", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string ExtrairLogs(uint numeroSessao, string codigoDeAtivacao);  
+        public static extern IntPtr ExtrairLogs(uint numeroSessao, string codigoDeAtivacao);  
         [DllImportAttribute(".//SAT.dll", EntryPoint = "TrocarCodigoDeAtivacao", CallingConvention = CallingConvention.Cdecl)]
-        public static extern string TrocarCodigoDeAtivacao(uint numeroSessao, string codigoDeAtivacao, uint opcao, string novoCodigo, string confNovoCodigo);
+        public static extern IntPtr TrocarCodigoDeAtivacao(uint numeroSessao, string codigoDeAtivacao, uint opcao, string novoCodigo, string confNovoCodigo);
         /// <summary>
         /// There is one worker per device command. A BackgroundWorker throws if RunWorkerAsync is
         /// called while it is still busy, which is why every click handler disables all buttons
@@ -201,7 +202,7 @@ namespace WindowsFormsApplication1
             string[] args = (string[])e.Argument;
             try
             {
-                retorno = AtivarSAT(UInt32.Parse(args[0]), 1, args[1], args[2], UInt32.Parse(args[3]));
+                retorno = Marshal.PtrToStringAnsi(AtivarSAT(UInt32.Parse(args[0]), 1, args[1], args[2], UInt32.Parse(args[3])));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -232,7 +233,7 @@ namespace WindowsFormsApplication1
             {
                 // Only args[0] is used. The extra "1" that the click handler passes is ignored
                 // here.
-                retorno = ConsultarSAT(UInt32.Parse(args[0]));
+                retorno = Marshal.PtrToStringAnsi(ConsultarSAT(UInt32.Parse(args[0])));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -254,7 +255,7 @@ namespace WindowsFormsApplication1
             string[] args = (string[])e.Argument;
             try
             {
-                retorno = ConsultarStatusOperacional(UInt32.Parse(args[0]), args[1]);
+                retorno = Marshal.PtrToStringAnsi(ConsultarStatusOperacional(UInt32.Parse(args[0]), args[1]));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -276,7 +277,7 @@ namespace WindowsFormsApplication1
             string[] args = (string[])e.Argument;
             try
             {
-                retorno = ExtrairLogs(UInt32.Parse(args[0]), args[1]);
+                retorno = Marshal.PtrToStringAnsi(ExtrairLogs(UInt32.Parse(args[0]), args[1]));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -297,7 +298,7 @@ namespace WindowsFormsApplication1
             string[] args = (string[])e.Argument;
             try
             {
-                retorno = BloquearSAT(UInt32.Parse(args[0]), args[1]);
+                retorno = Marshal.PtrToStringAnsi(BloquearSAT(UInt32.Parse(args[0]), args[1]));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -319,7 +320,7 @@ namespace WindowsFormsApplication1
             string[] args = (string[])e.Argument;
             try
             {
-                retorno = DesbloquearSAT(UInt32.Parse(args[0]), args[1]);
+                retorno = Marshal.PtrToStringAnsi(DesbloquearSAT(UInt32.Parse(args[0]), args[1]));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -341,7 +342,7 @@ namespace WindowsFormsApplication1
             string[] args = (string[])e.Argument;
             try
             {
-                retorno = AssociarAssinatura(UInt32.Parse(args[0]), args[1], args[2], args[3]);
+                retorno = Marshal.PtrToStringAnsi(AssociarAssinatura(UInt32.Parse(args[0]), args[1], args[2], args[3]));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -365,7 +366,7 @@ namespace WindowsFormsApplication1
             {
                 // args[2] is the option chosen by the emergency-code checkbox: "1" unchecked, "2"
                 // checked. The new code is sent twice as its own confirmation.
-                retorno = TrocarCodigoDeAtivacao(UInt32.Parse(args[0]), args[1], UInt32.Parse(args[2]), args[3], args[4]);
+                retorno = Marshal.PtrToStringAnsi(TrocarCodigoDeAtivacao(UInt32.Parse(args[0]), args[1], UInt32.Parse(args[2]), args[3], args[4]));
                 e.Result = retorno;
             }
             catch (Exception ex)
@@ -387,7 +388,7 @@ namespace WindowsFormsApplication1
             string[] args = (string[])e.Argument;
             try
             {
-                retorno = TesteFimAFim(UInt32.Parse(args[0]), args[1], args[2]);
+                retorno = Marshal.PtrToStringAnsi(TesteFimAFim(UInt32.Parse(args[0]), args[1], args[2]));
                 e.Result = retorno;
             }
             catch (Exception ex)

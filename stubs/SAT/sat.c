@@ -6,7 +6,8 @@
  * The device's state (activated or not, activation code, taxpayer's CNPJ, blocked or not) and its
  * log, one line per answered call, are kept in SAT_estado.txt in the working directory; deleting
  * that file gives a new, unactivated device. The emergency code of this stand-in is fixed: 12345678.
- * Each answer is allocated with malloc; the caller's runtime frees it.
+ * Each answer is written into the library's own buffer, where it stays until the next call; the
+ * caller copies it and does not free it. An answer longer than the buffer (1 MiB) is cut.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -17,7 +18,7 @@
 
 static int ativado, bloqueado;
 static char codigo[256], cnpj[64];
-static char *registro;
+static char *registro, resposta[1 << 20];
 
 static void ler_linha(FILE *f, char *destino, int tamanho)
 {
@@ -56,11 +57,9 @@ static void carregar(void)
 /* Builds "S|code|message||extra", then saves the state with this call's line added to the log. */
 static char *responder(unsigned int sessao, const char *funcao, const char *retorno, const char *mensagem, const char *extra)
 {
-    size_t tamanho = strlen(mensagem) + strlen(extra) + 32;
-    char *resposta = malloc(tamanho);
     FILE *f;
 
-    snprintf(resposta, tamanho, "%u|%s|%s||%s", sessao, retorno, mensagem, extra);
+    snprintf(resposta, sizeof resposta, "%u|%s|%s||%s", sessao, retorno, mensagem, extra);
     f = fopen(ARQUIVO_ESTADO, "w");
     if (f) {
         fprintf(f, "%d\n%d\n%s\n%s\n%s%u|%s|%s\n", ativado, bloqueado, codigo, cnpj, registro, sessao, funcao, retorno);
@@ -75,7 +74,7 @@ static char *responder_base64(unsigned int sessao, const char *funcao, const cha
     static const char alfabeto[] = "ABCDEFGHIJKLMNOPQRSTUVWXYZabcdefghijklmnopqrstuvwxyz0123456789+/";
     const unsigned char *d = (const unsigned char *)dados;
     size_t n = strlen(dados), i;
-    char *extra = malloc(4 * ((n + 2) / 3) + 2), *p = extra, *resposta;
+    char *extra = malloc(4 * ((n + 2) / 3) + 2), *p = extra;
 
     *p++ = '|';
     for (i = 0; i < n; i += 3) {
@@ -86,7 +85,7 @@ static char *responder_base64(unsigned int sessao, const char *funcao, const cha
         *p++ = i + 2 < n ? alfabeto[bloco & 63] : '=';
     }
     *p = '\0';
-    resposta = responder(sessao, funcao, retorno, mensagem, extra);
+    responder(sessao, funcao, retorno, mensagem, extra);
     free(extra);
     return resposta;
 }
