@@ -407,9 +407,11 @@ namespace WindowsFormsApplication1
         
         private void copiar_button_Click_1(object sender, EventArgs e)
         {
-            // Clipboard.SetText throws on an empty string, which is one reason this button stays
-            // disabled while a command is running.
-            Clipboard.SetText(this.retorno_sat_box.Text);
+            // Clipboard.SetText throws on an empty string, so an empty answer box copies nothing.
+            if (this.retorno_sat_box.Text != "")
+            {
+                Clipboard.SetText(this.retorno_sat_box.Text);
+            }
         }
         
 
