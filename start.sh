@@ -3,7 +3,7 @@
 # sample sale FimAFim.xml, and runs the exe with Mono from that folder, on the current display.
 set -euo pipefail
 cd "$(dirname "$0")"
-dotnet build 002_WindowsFormsApplication1/src/WindowsFormsApplication1.csproj
-cd 002_WindowsFormsApplication1/src/bin/Debug/net48
-gcc -shared -fPIC -o SAT.dll ../../../../../stubs/SAT/sat.c
+dotnet build WindowsFormsApplication1/WindowsFormsApplication1.csproj
+cd WindowsFormsApplication1/bin/Debug/net48
+gcc -shared -fPIC -o SAT.dll ../../../../stubs/SAT/sat.c
 exec mono WindowsFormsApplication1.exe

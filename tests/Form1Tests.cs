@@ -187,10 +187,10 @@ namespace SatTools.Tests
         public void Exe_WPF_traz_a_pagina_do_StartupUri()
         {
             string raiz = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(raiz, "001_interfaceAtivacaorenvero")))
+            while (!Directory.Exists(Path.Combine(raiz, "interfaceAtivacao_renvero")))
                 raiz = Path.GetDirectoryName(raiz.TrimEnd(Path.DirectorySeparatorChar));
             XmlDocument app = new XmlDocument();
-            app.Load(Path.Combine(raiz, "001_interfaceAtivacaorenvero", "src", "App.xaml"));
+            app.Load(Path.Combine(raiz, "interfaceAtivacao_renvero", "App.xaml"));
             string pagina = app.DocumentElement.GetAttribute("StartupUri").Replace(".xaml", ".baml").ToLowerInvariant();
 
             Assembly exe = Assembly.LoadFrom("interfaceAtivacao_renvero.exe");
