@@ -560,16 +560,16 @@ namespace WindowsFormsApplication1
             disable_buttons();
             // "1" and "2" are passed through as the option argument. The checkbox alone selects
             // which one is used.
-            String codigo = "1";
+            String opcao = "1";
             if(codemer_check.Checked)
             {
-                codigo = "2";
+                opcao = "2";
             }
 
             string[] trocarcodigo = {
                 get_sessao(),
                 cod_ativacao_box.Text,
-                codigo,
+                opcao,
                 novocodativ_box.Text,
                 novocodativ_box.Text
             };
