@@ -44,7 +44,7 @@ namespace WindowsFormsApplication1
             this.label4 = new System.Windows.Forms.Label();
             this.signac_box = new System.Windows.Forms.TextBox();
             this.cnpj_dev_box = new System.Windows.Forms.MaskedTextBox();
-            this.cnpj_desenvolvedor_box = new System.Windows.Forms.Label();
+            this.cnpj_desenvolvedor_label = new System.Windows.Forms.Label();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.ratissqn_box = new System.Windows.Forms.ComboBox();
             this.label10 = new System.Windows.Forms.Label();
@@ -201,7 +201,7 @@ namespace WindowsFormsApplication1
             this.groupBox3.Controls.Add(this.label4);
             this.groupBox3.Controls.Add(this.signac_box);
             this.groupBox3.Controls.Add(this.cnpj_dev_box);
-            this.groupBox3.Controls.Add(this.cnpj_desenvolvedor_box);
+            this.groupBox3.Controls.Add(this.cnpj_desenvolvedor_label);
             this.groupBox3.Location = new System.Drawing.Point(16, 143);
             this.groupBox3.Name = "groupBox3";
             this.groupBox3.Size = new System.Drawing.Size(543, 111);
@@ -233,14 +233,14 @@ namespace WindowsFormsApplication1
             this.cnpj_dev_box.Size = new System.Drawing.Size(137, 20);
             this.cnpj_dev_box.TabIndex = 22;
             // 
-            // cnpj_desenvolvedor_box
+            // cnpj_desenvolvedor_label
             // 
-            this.cnpj_desenvolvedor_box.AutoSize = true;
-            this.cnpj_desenvolvedor_box.Location = new System.Drawing.Point(6, 19);
-            this.cnpj_desenvolvedor_box.Name = "cnpj_desenvolvedor_box";
-            this.cnpj_desenvolvedor_box.Size = new System.Drawing.Size(112, 13);
-            this.cnpj_desenvolvedor_box.TabIndex = 21;
-            this.cnpj_desenvolvedor_box.Text = "CNPJ Desenvolvedor:";
+            this.cnpj_desenvolvedor_label.AutoSize = true;
+            this.cnpj_desenvolvedor_label.Location = new System.Drawing.Point(6, 19);
+            this.cnpj_desenvolvedor_label.Name = "cnpj_desenvolvedor_label";
+            this.cnpj_desenvolvedor_label.Size = new System.Drawing.Size(112, 13);
+            this.cnpj_desenvolvedor_label.TabIndex = 21;
+            this.cnpj_desenvolvedor_label.Text = "CNPJ Desenvolvedor:";
             // 
             // groupBox2
             // 
@@ -486,7 +486,7 @@ namespace WindowsFormsApplication1
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox signac_box;
         private System.Windows.Forms.MaskedTextBox cnpj_dev_box;
-        private System.Windows.Forms.Label cnpj_desenvolvedor_box;
+        private System.Windows.Forms.Label cnpj_desenvolvedor_label;
         private System.Windows.Forms.Button copiar_button;
         private System.Windows.Forms.TextBox status_box;
         private System.Windows.Forms.Panel status_panel;
